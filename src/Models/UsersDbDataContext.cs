@@ -67,5 +67,18 @@ namespace PaginationInAspNetMvc.Models
 			}
 		}
 	}
+	
+	/// <summary>
+	/// A row of the Users table.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="Users")]
+	public partial class User
+	{
+		[global::System.Data.Linq.Mapping.ColumnAttribute(IsPrimaryKey=true)]
+		public int Id { get; set; }
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute]
+		public string Name { get; set; }
+	}
 }
 #pragma warning restore 1591
