@@ -1,0 +1,1 @@
+<%@ Page Inherits="PaginationInAspNetMvc._Default" Language="C#" %>

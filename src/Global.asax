@@ -1,0 +1,1 @@
+<%@ Application Inherits="PaginationInAspNetMvc.MvcApplication" Language="C#" %>
